@@ -100,8 +100,8 @@ namespace TORLAVO
 			glob_usr  = user[12];
 			glob_pwd  = user[13];
 			
-			msq_name  = user[18].Trim(); msq_baza  = user[19].Trim();
-			msq_user  = user[20].Trim(); msq_pass  = user[21].Trim();
+			msq_name  = user[34].Trim(); msq_baza  = user[35].Trim();
+			msq_user  = user[36].Trim(); msq_pass  = user[37].Trim();
 			// MySQL is used only when both server name and password are non-empty. Otherwise
 			// availability goes through an FTP query.
 			if (msq_name.Length > 0 && msq_pass.Length > 0) msq_is = true;
@@ -247,12 +247,18 @@ namespace TORLAVO
 
 		private void fill_info()
 		{
-			// The update stamp must hold at least 12 digits: year (4), month (2), day (2), hour
-			// (2), minute (2). Substring throws if it is shorter, and Convert.ToDateTime throws if
-			// the digits are not a valid date.
-			string  rr1  = dta_cz.Substring(0,4)+"-"+dta_cz.Substring(4,2)+"-"+dta_cz.Substring(6,2)+" "+dta_cz.Substring(8,2)+":"+dta_cz.Substring(10,2);
-			DateTime dd1 = Convert.ToDateTime(rr1);
-			string    tt = dd1.ToString().Substring(0,16);
+			// The stock column's header is the date of the update stamp: year (4), month (2), day
+			// (2), hour (2), minute (2). Before the first update the stamp is empty and the header
+			// goes without a date.
+			string    tt = "";
+			try
+			{
+				string  rr1  = dta_cz.Substring(0,4)+"-"+dta_cz.Substring(4,2)+"-"+dta_cz.Substring(6,2)+" "+dta_cz.Substring(8,2)+":"+dta_cz.Substring(10,2);
+				DateTime dd1 = Convert.ToDateTime(rr1);
+				tt = dd1.ToString().Substring(0,16);
+			}
+			catch
+			{}
 
 			grid_c.AllowUserToAddRows = false;
 			grid_c.AllowUserToDeleteRows = false;
@@ -576,8 +582,15 @@ namespace TORLAVO
 		private void grid_z_RowEnter(object sender, DataGridViewCellEventArgs e)
 		{
 			int    rowin  = e.RowIndex;
-			string  rr    = dta_cz.Substring(0,4)+"-"+dta_cz.Substring(4,2)+"-"+dta_cz.Substring(6,2)+" "+dta_cz.Substring(8,2)+":"+dta_cz.Substring(10,2);
-			DateTime dd   = Convert.ToDateTime(rr);
+			string  tt    = "";
+			try
+			{
+				string  rr    = dta_cz.Substring(0,4)+"-"+dta_cz.Substring(4,2)+"-"+dta_cz.Substring(6,2)+" "+dta_cz.Substring(8,2)+":"+dta_cz.Substring(10,2);
+				DateTime dd   = Convert.ToDateTime(rr);
+				tt = dd.ToString().Substring(0,16);
+			}
+			catch
+			{}
 			
 			DataGridViewRow dRow = grid_z.Rows[rowin];
 			string _kodz  = dRow.Cells["kod_prod_z"].Value.ToString();
@@ -598,7 +611,7 @@ namespace TORLAVO
 			if (ak_ind != 0)
 				rtb_z.Text = rtb_z.Text
 			           + "Cena det.netto: "+ _cena.ToString()+"\n"
-			           + "Stan (na dzień: "+dd.ToString().Substring(0,16)+"): "+ _stan.ToString()+"\n";
+			           + "Stan (na dzień: "+tt+"): "+ _stan.ToString()+"\n";
 		}
 		void grid_z_DoubleClick(object sender, EventArgs e)
 		{
@@ -692,7 +705,7 @@ namespace TORLAVO
 					remplk = "";
 				}
 			}
-			string locdir  = main_pth+"import\\";
+			string locdir  = main_pth+"import"+Path.DirectorySeparatorChar;
 			if (!Directory.Exists(locdir)) Directory.CreateDirectory(locdir);
 			string tmppli  = "";
 			string tmpple  = "";
@@ -716,8 +729,7 @@ namespace TORLAVO
 			
 			string[] tabs  = {"_info.xml", "_stan.xml", "_zami.xml", "pic_big.jpg", "pic_small.jpg"};
 			int licz       = al.Count;
-			// The loop starts at 1, so the first line of the listing is never considered.
-			for (int x=1 ; x<licz ; x=x+1)        //zgodne z dostepnymi
+			for (int x=0 ; x<licz ; x=x+1)        //zgodne z dostepnymi
 			{
 			 	foreach (string tab in tabs)
 			 	{
@@ -777,7 +789,7 @@ namespace TORLAVO
 		private void make_upd()	//końcowa aktualizacja
 		{
 			string   loc_file = "";
-			string   locdir  = main_pth+"import\\";
+			string   locdir  = main_pth+"import"+Path.DirectorySeparatorChar;
 			string[] znps    = { "_info.xml", "_stan.xml", "_zami.xml" }; 
 			string[] locpli  = ssz_ftp.LocDir(locdir);
 			string   newcz   = "";
@@ -1201,7 +1213,7 @@ namespace TORLAVO
 			pole_info.Text += "\r"+DateTime.Now.ToString()+" - sprawdzam...";
 			
 			string remat   = glob_user.ToString("000000")+"/";     //podkatalog
-			string locdir  = main_pth+"ask_ans\\";
+			string locdir  = main_pth+"ask_ans"+Path.DirectorySeparatorChar;
 			if (!Directory.Exists(locdir)) Directory.CreateDirectory(locdir);
 
 			string plk     = plk_ans+".ans";
@@ -1388,12 +1400,12 @@ namespace TORLAVO
 		private void cms2_del1_Click(object sender, EventArgs e)
 		{
 			DataGridViewRowCollection aColl = grid_zam.Rows;
-			// Rows are removed straight from the grid collection, which deletes them from the
-			// bound view and the table.
+			// Rows are removed through the view rows they are bound to, which deletes them from
+			// the table.
 			DataGridViewSelectedRowCollection aSelRows = grid_zam.SelectedRows;       //zbierz zaznaczone w zmienną (nie wiem czemu)
 			foreach (DataGridViewRow dRow in aSelRows)
 			{
-				aColl.RemoveAt(dRow.Index);
+				((DataRowView)dRow.DataBoundItem).Delete();
 			}
 			czamb.AcceptChanges();
 			czamb.WriteXml(file_zamb);

@@ -518,7 +518,7 @@ namespace TORLAVO
             br = Brushes.DarkGray;
             e.Graphics.DrawString("Wydruk: Obvavan-CENNIK v." + prog_wer, font, br, 20, 1125);
             // ... logo firmy ... 
-            Image img = Image.FromFile(main_pth + @"import\pic_small.jpg");
+            Image img = Image.FromFile(Path.Combine(main_pth, "import", "pic_small.jpg"));
             e.Graphics.DrawImage(img, b.X - img.Width , c.Y + 10);
 
             // ... nazwa serwisu .....................................................

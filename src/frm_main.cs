@@ -228,7 +228,7 @@ namespace TORLAVO
      glob_usr =user[12];
      glob_pwd =user[13];
 
-     string imp="import\\";
+     string imp="import"+Path.DirectorySeparatorChar;
      if (Directory.Exists(baza_pth+imp))
         {string ze,do1;
          ze=baza_pth+imp+"pic_small.jpg";
@@ -334,6 +334,7 @@ namespace TORLAVO
          msq_baza=tm2;
          msq_user=tm3;
          msq_pass=tm4;
+         wynik[34]=tm1; wynik[35]=tm2; wynik[36]=tm3; wynik[37]=tm4;
 
          usr_wb=tex.Substring(1950,tex.Length-1950).Trim();
 
@@ -477,7 +478,7 @@ namespace TORLAVO
      if (glob_user==0 || glob_blok)
         { MessageBox.Show("Wskaż położenie pliku licencyjnego (w opcji 'parametry')...","Opcja niedostępna..."); return; }
 
-     Form okno=new Form_poj(prog_wer,glob_blok?0:glob_user,kl_naz,baza_pth,temp_pth,user_pth,user,plk_par,tab_par);
+     Form okno=new Form_kat(prog_wer,glob_blok?0:glob_user,kl_naz,baza_pth,temp_pth,user_pth,null,null,null,null);
 
      okno.Show();
     }
