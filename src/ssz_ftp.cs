@@ -39,9 +39,13 @@ namespace TORLAVO
 			}
 		}
 
+		// Full paths of the files in a local folder, in the order of their names, so that the
+		// stamped files come oldest first.
 		public static string[] LocDir(string dir)
 		{
-			return Directory.GetFiles(dir);
+			string[] pli = Directory.GetFiles(dir);
+			Array.Sort(pli, StringComparer.Ordinal);
+			return pli;
 		}
 
 		// Returns the number of bytes downloaded, 0 when the file is not there or the transfer

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -100,6 +103,49 @@ namespace TORLAVO.Tests
 			r["upd_cz"] = upd_cz; r["upd_pj"] = ""; r["upd_sr"] = "";
 			t.Rows.Add(r);
 			return t;
+		}
+	}
+
+	// Debian's pyftpdlib on 127.0.0.1 and a free port, with a user and a writable folder: the
+	// supplier's server.
+	public sealed class Ftp : IDisposable
+	{
+		public readonly string Root = H.Dir();
+		public readonly string Host;
+		readonly Process p;
+
+		public Ftp()
+		{
+			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+			l.Start();
+			int port = ((IPEndPoint)l.LocalEndpoint).Port;
+			l.Stop();
+			Host = "127.0.0.1:"+port;
+			ProcessStartInfo si = new ProcessStartInfo("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p "+port+" -w -u dealer -P tajne -d "+Root);
+			si.UseShellExecute = false;
+			si.RedirectStandardError = true;
+			p = Process.Start(si);
+			p.ErrorDataReceived += (s, e) => { };
+			p.BeginErrorReadLine();
+			for (int i = 0; i < 100; i++)
+			{
+				try { new TcpClient("127.0.0.1", port).Close(); return; }
+				catch (SocketException) { System.Threading.Thread.Sleep(100); }
+			}
+			throw new InvalidOperationException("FTP server did not start");
+		}
+
+		// The user array of a licensed dealer (code 42) whose server folder is fol.
+		public string[] User(string fol)
+		{
+			string[] u = H.User();
+			u[10] = Host; u[11] = fol; u[12] = "dealer"; u[13] = "tajne";
+			return u;
+		}
+
+		public void Dispose()
+		{
+			p.Kill();
 		}
 	}
 }
