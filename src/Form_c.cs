@@ -1046,8 +1046,8 @@ namespace TORLAVO
 					p_stan.Text = "brak odpowiedzi";
 				else p_stan.Text = "zero na stanie";
 				
-				// Both values start at -1 and are set together only by a successful query. When
-				// they differ, both figures are shown.
+				// Both values are reset to -1 before each query and are set together only by a
+				// successful query. When they differ, both figures are shown.
 				if (ak_stk != ak_std)
 					p_stan.Text = ak_stk.ToString()+"(dost."+ak_std.ToString()+")";
 				
@@ -1319,9 +1319,10 @@ namespace TORLAVO
 			float rt   = 0;
 			string smy = "Server = '"+msq_name+"'; Database = '"+msq_baza+"'; Uid = '"+msq_user+"'; Pwd = '"+msq_pass+"';";
 			string sql;
-			// The time is reset to a placeholder before each query and is replaced only when a row
-			// is found.
+			// The time and both stock values are reset before each query and are replaced only
+			// when a row is found.
 			tmp_time   = new DateTime(2000, 12, 31);
+			ak_stk     = -1; ak_std = -1;
 			
 			//Open a connection
 			MySqlConnection mycn = new MySqlConnection(smy);
