@@ -66,8 +66,8 @@ namespace TORLAVO.Tests
 			return d + Path.DirectorySeparatorChar;
 		}
 
-		// Writes rows of name=value pairs as a table's XML, without schema.
-		public static void Xml(string plk, string table, params string[][] rows)
+		// A table of rows of name=value pairs, all text.
+		public static DataTable Table(string table, params string[][] rows)
 		{
 			DataTable t = new DataTable(table);
 			foreach (string[] row in rows)
@@ -80,7 +80,13 @@ namespace TORLAVO.Tests
 				}
 				t.Rows.Add(r);
 			}
-			t.WriteXml(plk);
+			return t;
+		}
+
+		// Writes the table's XML without schema.
+		public static void Xml(string plk, string table, params string[][] rows)
+		{
+			Table(table, rows).WriteXml(plk);
 		}
 
 		// The licence data array of frm_main.czytaj_user, with the settings for the supplier's
