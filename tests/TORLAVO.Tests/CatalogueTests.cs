@@ -26,11 +26,9 @@ namespace TORLAVO.Tests
 		static DataGridView Grid(Form_c f, string name) { return H.Get<DataGridView>(f, name); }
 		static string Box(Form_c f, string name) { return H.Get<TextBox>(f, name).Text; }
 
-		static void Enter(Form_c f, string kod)
+		static int Row(Form_c f, string kod)
 		{
-			DataGridView g = Grid(f, "grid_c");
-			DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells["kod_prod"].Value.ToString() == kod);
-			H.Call(f, "grid_c_RowEnter", g, new DataGridViewCellEventArgs(1, row.Index));
+			return Array.IndexOf(Codes(f, "grid_c"), kod);
 		}
 
 		static string[] Codes(Form_c f, string grid)
@@ -48,7 +46,7 @@ namespace TORLAVO.Tests
 			f = Open("");
 			Assert.Equal("", Grid(f, "grid_c").Columns["stan"].HeaderText);
 			Assert.Equal(3, Grid(f, "grid_c").Rows.Count);
-			Enter(f, "FIL-100");
+			H.Enter(f, Row(f, "FIL-100"));
 			DataGridView z = Grid(f, "grid_z");
 			H.Call(f, "grid_z_RowEnter", z, new DataGridViewCellEventArgs(1, 0));
 			Assert.Contains("Stan (na dzień: ): 0", H.Get<RichTextBox>(f, "rtb_z").Text);
@@ -77,7 +75,7 @@ namespace TORLAVO.Tests
 		public void Item_details_show_gross_price_and_substitutes_from_the_catalogue()
 		{
 			Form_c f = Open();
-			Enter(f, "FIL-100");
+			H.Enter(f, Row(f, "FIL-100"));
 			Assert.Equal("FIL-100", Box(f, "p_kod_prod"));
 			Assert.Equal("Filtr oleju", Box(f, "p_nazwa"));
 			Assert.Equal("szt", Box(f, "p_jedn_miary"));
@@ -100,19 +98,12 @@ namespace TORLAVO.Tests
 			f.Close();
 		}
 
-		void Add(Form_c f, string kod, string ilosc)
-		{
-			Enter(f, kod);
-			H.Get<ToolStripTextBox>(f, "pole_il_dozam").Text = ilosc;
-			H.Click(f, "dodajDoZamówienia");
-		}
-
 		[Fact]
 		public void Current_order_takes_items_removes_selected_lines_and_clears_after_the_question()
 		{
 			Form_c f = Open();
-			Add(f, "FIL-100", "2");
-			Add(f, "KLO-1", "1");
+			H.Add(f, Row(f, "FIL-100"), "2");
+			H.Add(f, Row(f, "KLO-1"), "1");
 			Assert.Equal(2, Regex(File.ReadAllText(temp+"zam_akt.xml"), "<c_zamb>"));
 			Assert.Contains("<ilosc>2</ilosc>", File.ReadAllText(temp+"zam_akt.xml"));
 
@@ -141,7 +132,7 @@ namespace TORLAVO.Tests
 		public void Control_printout_writes_the_order_as_text_then_asks_for_a_printer()
 		{
 			Form_c f = Open();
-			Add(f, "KLO-1", "3");
+			H.Add(f, Row(f, "KLO-1"), "3");
 			Form dialog = null;
 			H.Modal(() => H.Click(f, "cms2_drk_Click"), d => { dialog = d; d.DialogResult = DialogResult.Cancel; });
 			Assert.NotNull(dialog);
@@ -160,7 +151,7 @@ namespace TORLAVO.Tests
 			Assert.Equal("Zamówienie musi mieć przynajmniej jedną pozycję...", said);
 			Assert.Empty(Directory.GetFiles(zams));
 
-			Add(f, "FIL-100", "5");
+			H.Add(f, Row(f, "FIL-100"), "5");
 			H.Modal(() => H.Click(f, "cms2_save_Click"), m => m.Close());
 			string xfr = Directory.GetFiles(zams).Single();
 			string name = Path.GetFileNameWithoutExtension(xfr);

@@ -28,11 +28,6 @@ namespace TORLAVO.Tests
 			return new Form_c(42, data, temp, zams, dir, ftp.User(fol), dir+"cen_opc.xml", H.Par(upd_cz), let);
 		}
 
-		static void Enter(Form_c f, int row)
-		{
-			H.Call(f, "grid_c_RowEnter", H.Get<DataGridView>(f, "grid_c"), new DataGridViewCellEventArgs(1, row));
-		}
-
 		[Fact]
 		public void Updates_newer_than_the_stamp_are_downloaded_and_applied()
 		{
@@ -87,19 +82,12 @@ namespace TORLAVO.Tests
 			f.Dispose();
 		}
 
-		void Add(Form_c f, int row, string ilosc)
-		{
-			Enter(f, row);
-			H.Get<ToolStripTextBox>(f, "pole_il_dozam").Text = ilosc;
-			H.Click(f, "dodajDoZamówienia");
-		}
-
 		[Fact]
 		public void Order_is_sent_to_the_server_archived_and_cleared()
 		{
 			Form_c f = Open("");
-			Add(f, 0, "2");
-			Add(f, 1, "1,5");
+			H.Add(f, 0, "2");
+			H.Add(f, 1, "1,5");
 			string said = null;
 			H.Modal(() => H.Click(f, "cms2_send_Click"), m => { said = H.Message(m); m.Close(); });
 			Assert.Equal("Wysłano...", said);
@@ -121,7 +109,7 @@ namespace TORLAVO.Tests
 		public void Sending_is_refused_without_the_permission_to_order()
 		{
 			Form_c f = Open("", "100");
-			Add(f, 0, "2");
+			H.Add(f, 0, "2");
 			string said = null;
 			H.Modal(() => H.Click(f, "cms2_send_Click"), m => { said = H.Message(m); m.Close(); });
 			Assert.StartsWith("Bezpośrednie wysyłanie zamówień jest niedostępne", said);
@@ -135,7 +123,7 @@ namespace TORLAVO.Tests
 		{
 			Directory.CreateDirectory(Remote+"000042");
 			Form_c f = Open("");
-			Enter(f, 1);
+			H.Enter(f, 1);
 			H.Click(f, "linkl2_Click");
 			string ask = Directory.GetFiles(Remote, "*.ask").Single();
 			Assert.Matches(@"^\d{14}_00000250_000042\.ask$", Path.GetFileName(ask));

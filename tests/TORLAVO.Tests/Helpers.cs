@@ -35,6 +35,20 @@ namespace TORLAVO.Tests
 			Call(o, handler, o, EventArgs.Empty);
 		}
 
+		// Enters a row of the catalogue as a click on it does.
+		public static void Enter(Form_c f, int row)
+		{
+			Call(f, "grid_c_RowEnter", Get<DataGridView>(f, "grid_c"), new DataGridViewCellEventArgs(1, row));
+		}
+
+		// Adds the row's item to the current order with the quantity of the context menu.
+		public static void Add(Form_c f, int row, string ilosc)
+		{
+			Enter(f, row);
+			Get<ToolStripTextBox>(f, "pole_il_dozam").Text = ilosc;
+			Click(f, "dodajDoZamówienia");
+		}
+
 		// Runs open(); each modal window that it shows meanwhile goes to answer, which closes it.
 		public static void Modal(Action open, Action<Form> answer)
 		{

@@ -43,7 +43,7 @@ namespace TORLAVO.Tests
 
 		static string Ask(Form_c f, int row)
 		{
-			H.Call(f, "grid_c_RowEnter", H.Get<DataGridView>(f, "grid_c"), new DataGridViewCellEventArgs(1, row));
+			H.Enter(f, row);
 			H.Click(f, "linkl2_Click");
 			return H.Get<TextBox>(f, "p_stan").Text;
 		}
