@@ -1452,9 +1452,9 @@ namespace TORLAVO
 			// equals the byte count.
 			fp.Write(System.Text.Encoding.GetEncoding(1250).GetBytes(txt),0,txt.Length);
 			fp.Close();
-			// doc_PrintPage reads this stream one page at a time. It is closed after printing or
-			// after the dialog is cancelled.
-			streamToPrint = new StreamReader(plk);
+			// doc_PrintPage reads this stream, in the same code page, one page at a time. It is
+			// closed after printing or after the dialog is cancelled.
+			streamToPrint = new StreamReader(plk, System.Text.Encoding.GetEncoding(1250));
 			System.Drawing.Printing.PrintDocument    doc1 = new System.Drawing.Printing.PrintDocument();
 			System.Windows.Forms.PrintDialog         ddg   = new System.Windows.Forms.PrintDialog();
 			doc1.DocumentName = plk;
