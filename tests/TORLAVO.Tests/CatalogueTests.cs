@@ -104,7 +104,7 @@ namespace TORLAVO.Tests
 			Form_c f = Open();
 			H.Add(f, Row(f, "FIL-100"), "2");
 			H.Add(f, Row(f, "KLO-1"), "1");
-			Assert.Equal(2, Regex(File.ReadAllText(temp+"zam_akt.xml"), "<c_zamb>"));
+			Assert.Equal(2, Count(File.ReadAllText(temp+"zam_akt.xml"), "<c_zamb>"));
 			Assert.Contains("<ilosc>2</ilosc>", File.ReadAllText(temp+"zam_akt.xml"));
 
 			DataGridView g = Grid(f, "grid_zam");
@@ -126,7 +126,7 @@ namespace TORLAVO.Tests
 			f.Close();
 		}
 
-		static int Regex(string s, string what) { return s.Split(new[] { what }, StringSplitOptions.None).Length - 1; }
+		static int Count(string s, string what) { return s.Split(new[] { what }, StringSplitOptions.None).Length - 1; }
 
 		[Fact]
 		public void Control_printout_writes_the_order_as_text_then_asks_for_a_printer()
