@@ -594,13 +594,15 @@ namespace TORLAVO
 			
 			DataGridViewRow dRow = grid_z.Rows[rowin];
 			string _kodz  = dRow.Cells["kod_prod_z"].Value.ToString();
-			decimal _cena = Convert.ToDecimal(dRow.Cells["cenas"].Value);
-			decimal _stan = Convert.ToDecimal(dRow.Cells["stan"].Value);
+			decimal _cena = 0;
+			decimal _stan = 0;
 			string _nazwaz= dRow.Cells["nazwa"].Value.ToString();
 			ak_ind        = 0;
 			try
 			{
 				ak_ind      = Convert.ToDecimal(dRow.Cells["indeks"].Value);
+				_cena       = Convert.ToDecimal(dRow.Cells["cenas"].Value);
+				_stan       = Convert.ToDecimal(dRow.Cells["stan"].Value);
 			}
 			catch
 			{}

@@ -11,15 +11,15 @@ namespace TORLAVO.Tests
 	{
 		string data = H.Dir(), temp = H.Dir(), zams = H.Dir(), dir = H.Dir();
 
-		Form_c Open(string upd_cz = "20261201123000", string let = "000")
+		Form_c Open(string upd_cz = "20261201123000", string let = "000", string zami = "FIL-100")
 		{
 			H.Xml(data+"cen_info.xml", "c_info",
 				new[] { "indeks", "101", "kod_prod", "FIL-100", "nazwa", "Filtr oleju", "jedn_miary", "szt", "vat", "23", "cenas", "100", "stan", "7", "klucz", "olej", "flaga", "A" },
 				new[] { "indeks", "102", "kod_prod", "FIL-200", "nazwa", "Filtr powietrza", "jedn_miary", "szt", "vat", "8", "cenas", "12.5", "stan", "0", "klucz", "", "flaga", "" },
 				new[] { "indeks", "250", "kod_prod", "KLO-1", "nazwa", "Klocki hamulcowe", "jedn_miary", "kpl", "vat", "23", "cenas", "210.99", "stan", "3", "klucz", "hamulec", "flaga", "" });
 			H.Xml(data+"cen_zami.xml", "c_zami",
-				new[] { "kod_prod", "FIL-100", "kod_prod_z", "FIL-200" },
-				new[] { "kod_prod", "FIL-100", "kod_prod_z", "XYZ-9" });
+				new[] { "kod_prod", zami, "kod_prod_z", "FIL-200" },
+				new[] { "kod_prod", zami, "kod_prod_z", "XYZ-9" });
 			return new Form_c(42, data, temp, zams, dir, H.User(), dir+"cen_opc.xml", H.Par(upd_cz), let);
 		}
 
@@ -95,6 +95,18 @@ namespace TORLAVO.Tests
 			Assert.Equal("SZCZEGÓŁY ZAMIENNIKA", H.Get<GroupBox>(f, "gbox4").Text);
 			Assert.Equal("FIL-200", Box(f, "p_kod_prod"));
 			Assert.Equal("13,50 PLN", Box(f, "p_cenab"));
+			f.Close();
+		}
+
+		[Fact]
+		public void Catalogue_opens_when_its_first_item_has_no_substitutes()
+		{
+			Form_c f = Open(zami: "KLO-1");
+			H.Enter(f, Row(f, "KLO-1"));
+			DataGridView z = Grid(f, "grid_z");
+			Assert.Equal("Filtr powietrza", z.Rows[0].Cells["nazwa"].Value);
+			H.Call(f, "grid_z_RowEnter", z, new DataGridViewCellEventArgs(1, 0));
+			Assert.Contains("Cena det.netto: 12,5", H.Get<RichTextBox>(f, "rtb_z").Text);
 			f.Close();
 		}
 
