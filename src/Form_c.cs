@@ -245,20 +245,26 @@ namespace TORLAVO
 			czampa.Columns.Add("ilosc_pot",  typeof(System.Decimal));
 		}
 
-		private void fill_info()
+		// The date of the update stamp: year (4), month (2), day (2), hour (2), minute (2).
+		// Before the first update the stamp is empty and there is no date.
+		private string data_cz()
 		{
-			// The stock column's header is the date of the update stamp: year (4), month (2), day
-			// (2), hour (2), minute (2). Before the first update the stamp is empty and the header
-			// goes without a date.
-			string    tt = "";
 			try
 			{
 				string  rr1  = dta_cz.Substring(0,4)+"-"+dta_cz.Substring(4,2)+"-"+dta_cz.Substring(6,2)+" "+dta_cz.Substring(8,2)+":"+dta_cz.Substring(10,2);
 				DateTime dd1 = Convert.ToDateTime(rr1);
-				tt = dd1.ToString().Substring(0,16);
+				return dd1.ToString().Substring(0,16);
 			}
 			catch
-			{}
+			{
+				return "";
+			}
+		}
+
+		private void fill_info()
+		{
+			// The stock column's header is the date of the update stamp.
+			string    tt = data_cz();
 
 			grid_c.AllowUserToAddRows = false;
 			grid_c.AllowUserToDeleteRows = false;
@@ -582,15 +588,7 @@ namespace TORLAVO
 		private void grid_z_RowEnter(object sender, DataGridViewCellEventArgs e)
 		{
 			int    rowin  = e.RowIndex;
-			string  tt    = "";
-			try
-			{
-				string  rr    = dta_cz.Substring(0,4)+"-"+dta_cz.Substring(4,2)+"-"+dta_cz.Substring(6,2)+" "+dta_cz.Substring(8,2)+":"+dta_cz.Substring(10,2);
-				DateTime dd   = Convert.ToDateTime(rr);
-				tt = dd.ToString().Substring(0,16);
-			}
-			catch
-			{}
+			string  tt    = data_cz();
 			
 			DataGridViewRow dRow = grid_z.Rows[rowin];
 			string _kodz  = dRow.Cells["kod_prod_z"].Value.ToString();
