@@ -31,6 +31,13 @@ namespace TORLAVO.Tests
 			return Array.IndexOf(Codes(f, "grid_c"), kod);
 		}
 
+		// Enters a row of the substitutes as a click on it does and returns its detail.
+		static string Substitute(Form_c f, int row)
+		{
+			H.Call(f, "grid_z_RowEnter", Grid(f, "grid_z"), new DataGridViewCellEventArgs(1, row));
+			return H.Get<RichTextBox>(f, "rtb_z").Text;
+		}
+
 		static string[] Codes(Form_c f, string grid)
 		{
 			return Grid(f, grid).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["kod_prod"].Value.ToString()).ToArray();
@@ -47,9 +54,7 @@ namespace TORLAVO.Tests
 			Assert.Equal("", Grid(f, "grid_c").Columns["stan"].HeaderText);
 			Assert.Equal(3, Grid(f, "grid_c").Rows.Count);
 			H.Enter(f, Row(f, "FIL-100"));
-			DataGridView z = Grid(f, "grid_z");
-			H.Call(f, "grid_z_RowEnter", z, new DataGridViewCellEventArgs(1, 0));
-			Assert.Contains("Stan (na dzień: ): 0", H.Get<RichTextBox>(f, "rtb_z").Text);
+			Assert.Contains("Stan (na dzień: ): 0", Substitute(f, 0));
 			f.Close();
 		}
 
@@ -87,10 +92,9 @@ namespace TORLAVO.Tests
 			DataGridView z = Grid(f, "grid_z");
 			Assert.Equal(2, z.Rows.Count);
 			Assert.Equal("Filtr powietrza", z.Rows[0].Cells["nazwa"].Value);
-			H.Call(f, "grid_z_RowEnter", z, new DataGridViewCellEventArgs(1, 1));
-			Assert.StartsWith("Indeks: brak w katalogu", H.Get<RichTextBox>(f, "rtb_z").Text);
+			Assert.StartsWith("Indeks: brak w katalogu", Substitute(f, 1));
 
-			H.Call(f, "grid_z_RowEnter", z, new DataGridViewCellEventArgs(1, 0));
+			Substitute(f, 0);
 			H.Click(f, "grid_z_DoubleClick");
 			Assert.Equal("SZCZEGÓŁY ZAMIENNIKA", H.Get<GroupBox>(f, "gbox4").Text);
 			Assert.Equal("FIL-200", Box(f, "p_kod_prod"));
@@ -105,8 +109,7 @@ namespace TORLAVO.Tests
 			H.Enter(f, Row(f, "KLO-1"));
 			DataGridView z = Grid(f, "grid_z");
 			Assert.Equal("Filtr powietrza", z.Rows[0].Cells["nazwa"].Value);
-			H.Call(f, "grid_z_RowEnter", z, new DataGridViewCellEventArgs(1, 0));
-			Assert.Contains("Cena det.netto: 12,5", H.Get<RichTextBox>(f, "rtb_z").Text);
+			Assert.Contains("Cena det.netto: 12,5", Substitute(f, 0));
 			f.Close();
 		}
 
