@@ -682,6 +682,7 @@ namespace TORLAVO
 			}
 			catch
 			{
+				ftp_info.Text = "Pobieranie listy plików - nie powiodło się...";
 				return;
 			}
 			ftp_info.Text = "Analiza dostępnych aktualizacji - czekaj...";   //pokaż status
@@ -823,6 +824,7 @@ namespace TORLAVO
 				// The stamp is saved to the parameter file, and the next download compares against
 				// it.
 				dRow["upd_cz"] = newcz;
+				dta_cz = newcz;
 				tab_par.AcceptChanges();
 				try
 				{
@@ -850,7 +852,11 @@ namespace TORLAVO
 				cinfo.ReadXml(plk);
 			}
 			catch
-			{}
+			{
+				// A damaged file changes nothing: the local catalogue is read back.
+				cinfo.Clear();
+				if (File.Exists(file_info)) cinfo.ReadXml(file_info);
+			}
 			try
 			{
 				cinfo.WriteXml(file_info,XmlWriteMode.WriteSchema);
@@ -893,7 +899,10 @@ namespace TORLAVO
 				czami.ReadXml(plk);
 			}
 			catch
-			{}
+			{
+				czami.Clear();
+				if (File.Exists(file_zami)) czami.ReadXml(file_zami);
+			}
 			try
 			{
 				czami.AcceptChanges();
@@ -1119,6 +1128,8 @@ namespace TORLAVO
 				MessageBox.Show("Bezpośrednie wysyłanie zamówień jest niedostępne,\nskorzystaj z opcji zapisu zamówienia do pliku xfr...", "Opcja niedostępna...");
 				return;
 			}
+			// The archive is read anew for each send, so rows of an earlier send are not doubled.
+			czamar.Clear(); czampa.Clear();
 			if (File.Exists(file_zamar)) czamar.ReadXml(file_zamar);
 			if (File.Exists(file_zampa)) czampa.ReadXml(file_zampa);
 			
@@ -1352,10 +1363,9 @@ namespace TORLAVO
 				// Always call Read before accessing data.
 				if(dataRd.Read())
 				{
-					// rt goes through UInt64, so any fractional part is lost. A negative stock
-					// value makes the conversion throw an OverflowException, which this catch does
-					// not handle.
-					rt    = Convert.ToUInt64(  dataRd[0]);
+					// rt goes through Int64, so any fractional part is lost. A negative stock
+					// value counts as 0.
+					rt    = Math.Max(0, Convert.ToInt64(dataRd[0]));
 					ak_stk= Convert.ToDecimal( dataRd[0]);
 					ak_std= Convert.ToDecimal( dataRd[1]);
 					tmp_time = Convert.ToDateTime(dataRd[2]);
@@ -1370,7 +1380,10 @@ namespace TORLAVO
 				MessageBox.Show("Brak dostępu do bazy stanów...\r\r"+e.Message.ToString(),"Spróbuj później...");
 				rt = -999;
 			}
-			mycn.Close();
+			finally
+			{
+				mycn.Close();
+			}
 			return rt;
 		}
 
@@ -1378,9 +1391,8 @@ namespace TORLAVO
 		{
 			int     indek  = 0;
 			try  {indek=Convert.ToInt32(p_indeks.Text);} catch { MessageBox.Show("Musisz wskazać poprawny indeks...", "Nic z tego..."); return; }
-			// The quantity field must hold a number. A failed conversion throws an unhandled
-			// exception here.
-			float   sint   = Convert.ToSingle(pole_il_dozam.Text);
+			float   sint   = 0;
+			try  {sint=Convert.ToSingle(pole_il_dozam.Text);} catch { MessageBox.Show("Musisz podać poprawną ilość...", "Nic z tego..."); return; }
 			float   sflo   = Convert.ToSingle(p_cenas.Text.ToString());
 			
 			DataRow aRow = czamb.NewRow();
@@ -1497,6 +1509,7 @@ namespace TORLAVO
 			{
 				ev.HasMorePages = false;
 			}
+			PrintFont.Dispose();
 		}
 
 		private void cms2_save_Click(object sender, EventArgs e)
@@ -1517,9 +1530,9 @@ namespace TORLAVO
 			}
 			foreach (DataGridViewRow dRow in aColl)
 			{
-				// Quantity must parse as a whole number. A fractional quantity makes int.Parse
-				// throw. The "000" format pads short numbers, so 5 becomes "005".
-				licz = int.Parse(dRow.Cells["ilosc"].Value.ToString());
+				// Quantity must parse as a whole number; an order with a fractional quantity is not
+				// written. The "000" format pads short numbers, so 5 becomes "005".
+				try  {licz = int.Parse(dRow.Cells["ilosc"].Value.ToString());} catch { MessageBox.Show("Plik xfr przyjmuje tylko ilości całkowite...", "Nic z tego..."); return; }
 				kodj = dRow.Cells["kod_prod"].Value.ToString().Trim();
 				nazw = dRow.Cells["nazwa"].Value.ToString().Trim();
 				// A space is appended so Substring(0,1) still works when the flag is empty.

@@ -119,6 +119,9 @@ namespace TORLAVO.Tests
 			Form_c f = Open();
 			H.Add(f, Row(f, "FIL-100"), "2");
 			H.Add(f, Row(f, "KLO-1"), "1");
+			string said = null;
+			H.Modal(() => H.Add(f, Row(f, "KLO-1"), ""), m => { said = H.Message(m); m.Close(); });
+			Assert.Equal("Musisz podać poprawną ilość...", said);
 			Assert.Equal(2, Count(File.ReadAllText(temp+"zam_akt.xml"), "<c_zamb>"));
 			Assert.Contains("<ilosc>2</ilosc>", File.ReadAllText(temp+"zam_akt.xml"));
 
@@ -171,6 +174,11 @@ namespace TORLAVO.Tests
 			string xfr = Directory.GetFiles(zams).Single();
 			string name = Path.GetFileNameWithoutExtension(xfr);
 			Assert.Equal(name+".xfr|"+name+"||\rAFIL-100|Filtr oleju|005||||\r", File.ReadAllText(xfr));
+
+			H.Add(f, Row(f, "KLO-1"), "1,5");
+			H.Modal(() => H.Click(f, "cms2_save_Click"), m => { said = H.Message(m); m.Close(); });
+			Assert.Equal("Plik xfr przyjmuje tylko ilości całkowite...", said);
+			Assert.Single(Directory.GetFiles(zams));
 			f.Close();
 		}
 	}

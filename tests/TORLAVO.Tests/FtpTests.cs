@@ -58,6 +58,15 @@ namespace TORLAVO.Tests
 			Assert.Contains("<kod_prod_z>FIL-100</kod_prod_z>", File.ReadAllText(data+"cen_zami.xml"));
 			Assert.Contains("<upd_cz>20261205080000</upd_cz>", File.ReadAllText(dir+"cen_opc.xml"));
 			Assert.Equal("plik użytkownika", File.ReadAllText(dir+"cv_user.ssz"));
+
+			// Damaged downloads leave the catalogue and the substitutes as they were.
+			File.WriteAllText(Remote+"20261206080000_info.xml", "<NewDataSet><c_info><indeks>1</indeks>");
+			File.WriteAllText(Remote+"20261206080000_zami.xml", "<NewDataSet><c_zami>");
+			H.Call(f, "linkl1_LinkClicked", f, null);
+			Assert.Equal(new[] { "FIL-100", "NOW-1" }, f.cinfo.Select("", "indeks").Select(r => r["kod_prod"].ToString()));
+			Assert.Contains("<kod_prod>NOW-1</kod_prod>", File.ReadAllText(data+"cen_info.xml"));
+			Assert.Equal("FIL-100", f.czami.Rows[0]["kod_prod_z"]);
+			Assert.Contains("<kod_prod_z>FIL-100</kod_prod_z>", File.ReadAllText(data+"cen_zami.xml"));
 			f.Dispose();
 		}
 
@@ -102,6 +111,12 @@ namespace TORLAVO.Tests
 			Assert.Equal(2, File.ReadAllText(data+"zam_part.xml").Split(new[] { "<c_zampa>" }, StringSplitOptions.None).Length-1);
 			Assert.Empty(f.czamb.Rows);
 			Assert.DoesNotContain("<c_zamb>", File.ReadAllText(temp+"zam_akt.xml"));
+
+			H.Add(f, 0, "1");
+			H.Modal(() => H.Click(f, "cms2_send_Click"), m => m.Close());
+			Assert.Single(Directory.GetFiles(Remote, "*_000002_000042.zmc"));
+			Assert.Equal(2, File.ReadAllText(data+"zam_arch.xml").Split(new[] { "<c_zamar>" }, StringSplitOptions.None).Length-1);
+			Assert.Equal(3, File.ReadAllText(data+"zam_part.xml").Split(new[] { "<c_zampa>" }, StringSplitOptions.None).Length-1);
 			f.Dispose();
 		}
 

@@ -17,7 +17,7 @@ namespace TORLAVO.Tests
 			{
 				cn.Open();
 				new MySqlCommand("DELETE FROM CEN_STANY", cn).ExecuteNonQuery();
-				foreach (int[] r in new[] { new[] { 101, 5, 5 }, new[] { 102, 4, 9 } })
+				foreach (int[] r in new[] { new[] { 101, 5, 5 }, new[] { 102, 4, 9 }, new[] { 103, -2, -2 } })
 				{
 					MySqlCommand ins = new MySqlCommand("INSERT INTO CEN_STANY (indeks, stan, stan_dp, data_akt) VALUES (@i, @s, @d, @t)", cn);
 					ins.Parameters.AddWithValue("@i", r[0]);
@@ -35,7 +35,8 @@ namespace TORLAVO.Tests
 			H.Xml(data+"cen_info.xml", "c_info",
 				new[] { "indeks", "101", "kod_prod", "A-1", "nazwa", "Pierwsza" },
 				new[] { "indeks", "102", "kod_prod", "B-2", "nazwa", "Druga" },
-				new[] { "indeks", "250", "kod_prod", "C-3", "nazwa", "Trzecia" });
+				new[] { "indeks", "250", "kod_prod", "C-3", "nazwa", "Trzecia" },
+				new[] { "indeks", "103", "kod_prod", "D-4", "nazwa", "Czwarta" });
 			string[] u = H.User();
 			u[34] = server; u[35] = Baza; u[36] = Uzytkownik; u[37] = Haslo;
 			return new Form_c(42, data, data, data, data, u, data+"cen_opc.xml", H.Par(""), "000");
@@ -57,6 +58,7 @@ namespace TORLAVO.Tests
 			Assert.Equal(new DateTime(2026, 12, 10, 7, 45, 0).ToString(), H.Get<Label>(f, "lab_s").Text);
 			Assert.Equal("4(dost.9)", Ask(f, 1));
 			Assert.Equal("zero na stanie", Ask(f, 2));
+			Assert.Equal("zero na stanie", Ask(f, 3));
 			f.Dispose();
 		}
 
