@@ -324,6 +324,7 @@ namespace TORLAVO
             this.clb1.Size = new System.Drawing.Size(754, 289);
             this.clb1.TabIndex = 0;
             this.clb1.SelectedValueChanged += new System.EventHandler(this.clb1_SelectedValueChanged);
+            this.clb1.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clb1_ItemCheck);
             // 
             // Form_kat
             // 

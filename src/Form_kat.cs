@@ -280,6 +280,7 @@ namespace TORLAVO
                 cb_mod.DataSource = null;
                 cb_wer.DataSource = null;
                 clb1.Items.Clear();
+                lista = null;
 
                 p_mar.Text = akt_mar;
 
@@ -332,9 +333,10 @@ namespace TORLAVO
         private void check_wersje()
         {
             double cbaza = 0.00;
-            // The base price is zeroed first, so a version with no matching row leaves 0 in the
-            // base price field.
+            // The base price and the equipment are dropped first, so a version with no matching
+            // row, or no version at all, leaves 0 in the base price field and no equipment.
             pole_cenas.Text = cbaza.ToString("### ### ###.00");
+            lista = null;
             // --- wersje
             if (cb_wer.SelectedIndex >= 0)
             {
@@ -348,7 +350,7 @@ namespace TORLAVO
                 string strSort = "";
                 DataView dView = new DataView(swer, strFilter, strSort, DataViewRowState.CurrentRows);
                 // If no row matches, the method returns here with the equipment list already
-                // cleared and lista unchanged.
+                // cleared.
                 if (dView.Count <= 0) return;
                 // cena bazowa - sprzedaży
                 cbaza = Convert.ToDouble(dView[0]["cena_s"]) / 100.00;
@@ -393,6 +395,15 @@ namespace TORLAVO
 
             bool i = clb1.GetItemChecked(n);
             lista[n, 5] = i == true ? "1" : "0";
+
+            licz_wypos();
+        }
+
+        // A tick changed with the keyboard or on the item already selected changes no
+        // selection, so the new state is taken here, before the list shows it.
+        private void clb1_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            lista[e.Index, 5] = e.NewValue == CheckState.Checked ? "1" : "0";
 
             licz_wypos();
         }
@@ -520,6 +531,7 @@ namespace TORLAVO
             // ... logo firmy ... 
             Image img = Image.FromFile(Path.Combine(main_pth, "import", "pic_small.jpg"));
             e.Graphics.DrawImage(img, b.X - img.Width , c.Y + 10);
+            img.Dispose();
 
             // ... nazwa serwisu .....................................................
             font = new Font("Verdana", 9, FontStyle.Regular);

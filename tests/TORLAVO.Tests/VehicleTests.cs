@@ -80,11 +80,18 @@ namespace TORLAVO.Tests
 			Assert.Equal("20 355,01", Text(f, "pole_vat"));
 			Assert.Equal("108 855,06", Text(f, "pole_brutto"));
 
+			// The space key unticks the selected option and ticks it again.
 			CheckedListBox clb = H.Get<CheckedListBox>(f, "clb1");
-			clb.SetItemChecked(1, false);
-			clb.SelectedIndex = -1;
-			clb.SelectedIndex = 1;
+			H.Call(clb, "OnKeyPress", new KeyPressEventArgs(' '));
 			Assert.Equal("85 000,00", Text(f, "pole_netto"));
+			H.Call(clb, "OnKeyPress", new KeyPressEventArgs(' '));
+			Assert.Equal("88 500,05", Text(f, "pole_netto"));
+
+			// A model without versions has no price and no equipment.
+			H.Get<ComboBox>(f, "cb_mod").SelectedIndex = 0;
+			Assert.Equal("---", Text(f, "p_wer"));
+			Assert.Equal(",00", Text(f, "pole_suma_wyp"));
+			Assert.Equal(",00", Text(f, "pole_netto"));
 			f.Dispose();
 		}
 
