@@ -113,7 +113,6 @@ namespace TORLAVO
            r["web_n3"]="zdefiniuj...";
            r["web_n4"]="zdefiniuj...";
            r["web_n5"]="zdefiniuj...";
-           r["user_web"]="";
            tab_par.Rows.Add(r);
            baza_par.Tables["c_opc"].WriteXml(plk_par);
           }
@@ -247,10 +246,12 @@ namespace TORLAVO
 
       string obr=baza_pth+"pic_small.jpg";
       if (File.Exists(obr))
-         main_pic.BackgroundImage=Image.FromFile(obr);
+         { if (main_pic.BackgroundImage!=null) main_pic.BackgroundImage.Dispose();
+           main_pic.BackgroundImage=Image.FromFile(obr); }
       obr=baza_pth+"pic_big.jpg";
       if (File.Exists(obr))
-         main_pic.BackgroundImage=Image.FromFile(obr);
+         { if (main_pic.BackgroundImage!=null) main_pic.BackgroundImage.Dispose();
+           main_pic.BackgroundImage=Image.FromFile(obr); }
 
      this.Refresh();
     }
