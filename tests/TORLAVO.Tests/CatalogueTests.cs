@@ -122,7 +122,7 @@ namespace TORLAVO.Tests
 			string said = null;
 			H.Modal(() => H.Add(f, Row(f, "KLO-1"), ""), m => { said = H.Message(m); m.Close(); });
 			Assert.Equal("Musisz podać poprawną ilość...", said);
-			Assert.Equal(2, Count(File.ReadAllText(temp+"zam_akt.xml"), "<c_zamb>"));
+			Assert.Equal(2, H.Count(File.ReadAllText(temp+"zam_akt.xml"), "<c_zamb>"));
 			Assert.Contains("<ilosc>2</ilosc>", File.ReadAllText(temp+"zam_akt.xml"));
 
 			DataGridView g = Grid(f, "grid_zam");
@@ -143,8 +143,6 @@ namespace TORLAVO.Tests
 			Assert.Empty(Codes(f, "grid_zam"));
 			f.Close();
 		}
-
-		static int Count(string s, string what) { return s.Split(new[] { what }, StringSplitOptions.None).Length - 1; }
 
 		[Fact]
 		public void Control_printout_writes_the_order_as_text_then_asks_for_a_printer()

@@ -108,15 +108,15 @@ namespace TORLAVO.Tests
 			Assert.Equal(new[] { "FIL-100 2000 100000", "KLO-1 1500 210500" },
 			             sent.Rows.Cast<DataRow>().Select(r => r["kod_prod"]+" "+r["ilosc"]+" "+r["cena"]));
 			Assert.Contains("<wartosc>515.75</wartosc>", File.ReadAllText(data+"zam_arch.xml"));
-			Assert.Equal(2, File.ReadAllText(data+"zam_part.xml").Split(new[] { "<c_zampa>" }, StringSplitOptions.None).Length-1);
+			Assert.Equal(2, H.Count(File.ReadAllText(data+"zam_part.xml"), "<c_zampa>"));
 			Assert.Empty(f.czamb.Rows);
 			Assert.DoesNotContain("<c_zamb>", File.ReadAllText(temp+"zam_akt.xml"));
 
 			H.Add(f, 0, "1");
 			H.Modal(() => H.Click(f, "cms2_send_Click"), m => m.Close());
 			Assert.Single(Directory.GetFiles(Remote, "*_000002_000042.zmc"));
-			Assert.Equal(2, File.ReadAllText(data+"zam_arch.xml").Split(new[] { "<c_zamar>" }, StringSplitOptions.None).Length-1);
-			Assert.Equal(3, File.ReadAllText(data+"zam_part.xml").Split(new[] { "<c_zampa>" }, StringSplitOptions.None).Length-1);
+			Assert.Equal(2, H.Count(File.ReadAllText(data+"zam_arch.xml"), "<c_zamar>"));
+			Assert.Equal(3, H.Count(File.ReadAllText(data+"zam_part.xml"), "<c_zampa>"));
 			f.Dispose();
 		}
 

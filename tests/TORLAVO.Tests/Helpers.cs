@@ -67,6 +67,12 @@ namespace TORLAVO.Tests
 			finally { t.Stop(); t.Dispose(); }
 		}
 
+		// How many times what stands in s.
+		public static int Count(string s, string what)
+		{
+			return s.Split(new[] { what }, StringSplitOptions.None).Length - 1;
+		}
+
 		// The text of a message box that Modal hands on.
 		public static string Message(Form f)
 		{
