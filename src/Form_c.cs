@@ -135,7 +135,7 @@ namespace TORLAVO
 			zam_abaz = new DataSet("OBVAVAN_ZAM");
 			czamb    = zam_abaz.Tables.Add("c_zamb");
 
-			this.Text = "Katalog części, zamawianie... (baza danych: "+spth+cen_baza.DataSetName.ToString()+")";
+			this.Text = "Katalog części, zamawianie... (baza danych: "+spth+cen_baza.DataSetName+")";
 			
 			if (msq_is == true) linkl2.Text = linkl2.Text + "!";
 			
@@ -523,7 +523,7 @@ namespace TORLAVO
 			p_flaga.Text     = _flaga;
 			p_nazwa.Text     = _nazwa;
 			p_jedn_miary.Text= _jmiary;
-			p_indeks.Text    = _indeks.ToString();
+			p_indeks.Text    = _indeks;
 			
 			linkl2.Visible   = true;
 
@@ -578,7 +578,7 @@ namespace TORLAVO
 			}
 			grid_z.DataSource = this_zam;
 			
-			sct_1.Panel2Collapsed = (this_zam.Count==0) ? true : false;
+			sct_1.Panel2Collapsed = this_zam.Count==0;
 			// More than two substitutes give the list 30% of the height. Otherwise it gets 20%.
 			if (this_zam.Count > 2)
 				sct_1.SplitterDistance = (int)(sct_1.Height*0.7);
@@ -655,7 +655,7 @@ namespace TORLAVO
 			p_flaga.Text     = _flaga;
 			p_nazwa.Text     = _nazwa;
 			p_jedn_miary.Text= _jmiary;
-			p_indeks.Text    = _indeks.ToString();
+			p_indeks.Text    = _indeks;
 			
 			linkl2.Visible   = true;
 			
@@ -692,11 +692,11 @@ namespace TORLAVO
 			ArrayList al   = new ArrayList();
 			string remplk  = "";
 
-			// The listing is split on LF (char 10) only. Text after the last LF is never added to
+			// The listing is split on LF ('\n') only. Text after the last LF is never added to
 			// the list, and a CR before the LF stays in the name until Trim.
 			foreach(char chr in plki)
 			{
-				if (chr!=Convert.ToChar(10))
+				if (chr!='\n')
 				{
 					remplk += chr;
 				}
@@ -720,9 +720,9 @@ namespace TORLAVO
 			{
 				foreach(string zn in znps)
 				{
-					if (plik.ToString().Contains(zn))
+					if (plik.Contains(zn))
 					{
-						tmppli  = plik.ToString().Trim();
+						tmppli  = plik.Trim();
 						File.Delete(tmppli);
 					}
 				}
@@ -1031,7 +1031,6 @@ namespace TORLAVO
 
 		private void linkl2_Click(object sender, EventArgs e)
 		{
-			string stxt = pole_info.Text;
 			int    aind = 0;
 			try  {aind=Convert.ToInt32(p_indeks.Text);} catch { MessageBox.Show("Musisz wskazać poprawny indeks...", "Nic z tego..."); return; }
 			string kodp = (p_kod_prod.Text.Trim()+"                    ");
@@ -1239,7 +1238,7 @@ namespace TORLAVO
 
 			foreach(char chr in plki)
 			{
-				if (chr!=Convert.ToChar(10))
+				if (chr!='\n')
 				{
 					remplk += chr;
 				}
@@ -1358,7 +1357,6 @@ namespace TORLAVO
 			try
 			{
 				MySqlDataReader dataRd   = mycmd.ExecuteReader();
-				int columns = dataRd.FieldCount;
 
 				// Always call Read before accessing data.
 				if(dataRd.Read())
@@ -1377,7 +1375,7 @@ namespace TORLAVO
 			}
 			catch(MySqlException e)
 			{
-				MessageBox.Show("Brak dostępu do bazy stanów...\r\r"+e.Message.ToString(),"Spróbuj później...");
+				MessageBox.Show("Brak dostępu do bazy stanów...\r\r"+e.Message,"Spróbuj później...");
 				rt = -999;
 			}
 			finally
@@ -1391,17 +1389,17 @@ namespace TORLAVO
 		{
 			int     indek  = 0;
 			try  {indek=Convert.ToInt32(p_indeks.Text);} catch { MessageBox.Show("Musisz wskazać poprawny indeks...", "Nic z tego..."); return; }
-			float   sint   = 0;
-			try  {sint=Convert.ToSingle(pole_il_dozam.Text);} catch { MessageBox.Show("Musisz podać poprawną ilość...", "Nic z tego..."); return; }
-			float   sflo   = Convert.ToSingle(p_cenas.Text.ToString());
+			float   ilosc  = 0;
+			try  {ilosc=Convert.ToSingle(pole_il_dozam.Text);} catch { MessageBox.Show("Musisz podać poprawną ilość...", "Nic z tego..."); return; }
+			float   cena   = Convert.ToSingle(p_cenas.Text);
 			
 			DataRow aRow = czamb.NewRow();
 			aRow["indeks"]    = indek;
 			aRow["kod_prod"]  = p_kod_prod.Text;
 			aRow["flaga"]     = p_flaga.Text;
 			aRow["nazwa"]     = p_nazwa.Text;
-			aRow["cena"]      = sflo;
-			aRow["ilosc"]     = Convert.ToSingle(sint);
+			aRow["cena"]      = cena;
+			aRow["ilosc"]     = ilosc;
 			aRow["jedn_miary"]= p_jedn_miary.Text;
 			aRow["time_rej"]  = DateTime.Now;
 			aRow["prior"]     = "S";
@@ -1412,7 +1410,6 @@ namespace TORLAVO
 		}
 		private void cms2_del1_Click(object sender, EventArgs e)
 		{
-			DataGridViewRowCollection aColl = grid_zam.Rows;
 			// Rows are removed through the view rows they are bound to, which deletes them from
 			// the table.
 			DataGridViewSelectedRowCollection aSelRows = grid_zam.SelectedRows;       //zbierz zaznaczone w zmienną (nie wiem czemu)
@@ -1561,9 +1558,9 @@ namespace TORLAVO
 		}
 		private void Form_c_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// Esc (27) closes the form. KeyPreview lets the form see it before the focused control
+			// Esc closes the form. KeyPreview lets the form see it before the focused control
 			// does.
-			if (e.KeyChar == (char)27)
+			if (e.KeyChar == (char)Keys.Escape)
 				this.Close();
 		}
 	}

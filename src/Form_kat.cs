@@ -1,13 +1,9 @@
 using System;
 using System.Drawing;
 using System.Data;
-using System.Data.OleDb;
-using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using MySql.Data.MySqlClient;
 
 namespace TORLAVO
 {
@@ -235,7 +231,7 @@ namespace TORLAVO
             if (lista == null) return;
             // lista is a two-dimensional array with 6 columns, so its Length divided by 6 gives
             // the row count. For example, 10 items give 60 elements and 10 rows.
-            lista_dl = (lista.Length) / 6;
+            lista_dl = lista.Length / 6;
 
             double suma_wyp = 0;
             double netto = 0;
@@ -393,8 +389,8 @@ namespace TORLAVO
             int n = clb1.SelectedIndex;
             if (n < 0) return;
 
-            bool i = clb1.GetItemChecked(n);
-            lista[n, 5] = i == true ? "1" : "0";
+            bool zazn = clb1.GetItemChecked(n);
+            lista[n, 5] = zazn ? "1" : "0";
 
             licz_wypos();
         }

@@ -498,7 +498,7 @@ namespace TORLAVO
 
     private void frm_main_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
     {
-     if (e.KeyChar==(char)27) this.Close();    
+     if (e.KeyChar==(char)Keys.Escape) this.Close();    
     }
 
 		/// <summary>Clean up any resources being used.</summary>
